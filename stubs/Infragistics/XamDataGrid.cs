@@ -41,7 +41,7 @@ namespace Infragistics.Windows.DataPresenter
         }
 
         /// <summary>
-        /// Setting it builds one DataRecord per item, in order, and shows them.
+        /// Setting it builds one DataRecord per item, in order, and shows them under the header.
         /// </summary>
         public IEnumerable DataSource
         {
@@ -54,12 +54,6 @@ namespace Infragistics.Windows.DataPresenter
         }
 
         public RecordCollectionBase Records { get; private set; }
-
-        protected override void OnInitialized(EventArgs e)
-        {
-            base.OnInitialized(e);
-            Build();
-        }
 
         internal void RaiseCellUpdated(Cell cell, DataRecord record)
         {
