@@ -103,15 +103,15 @@ namespace DataGridApplication.UIControl
             string chkStatus;
             int count = 0;
             // Compared as text: "True" or "False". A null cell value would throw here.
-            string chkId = e.Cell.Value.ToString();
+            string chkValue = e.Cell.Value.ToString();
 
-            if (chkId == "True")
+            if (chkValue == "True")
             {
                 // Unlike chk_Click, this adds without a Contains check, so an id can appear twice.
                 Id.Add(e.Record.Cells[1].Value.ToString());
             }
 
-            if (chkId == "False")
+            if (chkValue == "False")
             {
                 Id.Remove(e.Record.Cells[1].Value.ToString());
             }
