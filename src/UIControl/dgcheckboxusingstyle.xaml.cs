@@ -119,7 +119,6 @@ namespace DataGridApplication.UIControl
             foreach (Record record in rds)
             {
                 DataRecord datarecord = (DataRecord)record;
-                Cell checkbox = datarecord.Cells[0];
                 chkStatus = Convert.ToString(datarecord.Cells[0].Value);
                 // An unbound cell never touched is empty and converts to "", which counts as
                 // unchecked.
